@@ -64,5 +64,6 @@ public class AnisotropicFiltering : MonoBehaviour
 			setAF = "Forced";
 			break;
 		}
+		QualitySettings.anisotropicFiltering = (UnityEngine.AnisotropicFiltering)curAF;
 	}
 }

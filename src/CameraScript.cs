@@ -61,6 +61,8 @@ public class CameraScript : MonoBehaviour {
 		if(menuClicked == true)
 		{
 			fadeTime = 2.0f;
+			// The fade-out takes over from a fade-in still running.
+			firstLoad = false;
 			// Fade-out: when alpha reaches 1, the MainMenu scene is loaded.
 			alphaFadeValue +=  Mathf.Clamp01(Time.deltaTime / fadeTime);
 			GUI.color = new Color(0, 0, 0, alphaFadeValue);
@@ -69,22 +71,6 @@ public class CameraScript : MonoBehaviour {
 			if(alphaFadeValue >= 1)
 			{
 				Application.LoadLevel("MainMenu");
-			}
-		}
-		
-		if(firstLoad == true)
-		{
-			alphaFadeValue -=  Mathf.Clamp01(Time.deltaTime / fadeTime);
-			GUI.color = new Color(0, 0, 0, alphaFadeValue);
-			GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), fadeTexture );
-		
-			if(alphaFadeValue <= 0)
-			{
-				fadeTime = 0;
-				alphaFadeValue = 0;
-				firstLoad = false;
-				
-				GameObject.Find("Player").GetComponent<CharacterMotor>().hasStarted = true;
 			}
 		}
 	}

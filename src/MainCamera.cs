@@ -109,6 +109,8 @@ public class MainCamera : MonoBehaviour
 		if(isLoading == true)
 		{
 			fadeTime = 2.0f;
+			// The fade-out takes over from a fade-in still running.
+			firstLoad = false;
 			alphaFadeValue +=  Mathf.Clamp01(Time.deltaTime / fadeTime);
 			GUI.color = new Color(0, 0, 0, alphaFadeValue);
 			GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), fadeTexture );
