@@ -25,7 +25,16 @@ public class Program
 		Program program = new Program(Console.Out);
 		string line;
 		while (!Application.quitRequested && (line = Console.ReadLine()) != null)
-			program.Run(line);
+		{
+			try
+			{
+				program.Run(line);
+			}
+			catch (FormatException)
+			{
+				Console.WriteLine("no number in " + line);
+			}
+		}
 		Console.WriteLine("quit");
 	}
 

@@ -30,7 +30,7 @@ namespace UnityEngine
 			transform.position += motion;
 			isGrounded = false;
 			List<Collider> inside = new List<Collider>();
-			foreach (GameObject found in Engine.objects.ToArray())
+			foreach (GameObject found in Engine.objects)
 			{
 				Collider box = found.GetComponent<Collider>();
 				if (box == null || box == this)
