@@ -48,16 +48,6 @@ namespace UnityEngine
 			return !(a == b);
 		}
 
-		public override bool Equals(object other)
-		{
-			return other is Vector3 && this == (Vector3)other;
-		}
-
-		public override int GetHashCode()
-		{
-			return x.GetHashCode() ^ y.GetHashCode() ^ z.GetHashCode();
-		}
-
 		public override string ToString()
 		{
 			return string.Format(CultureInfo.InvariantCulture, "({0:F1}, {1:F1}, {2:F1})", x, y, z);
