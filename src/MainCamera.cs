@@ -130,8 +130,8 @@ public class MainCamera : MonoBehaviour
 	{
 		// Immediate-mode line drawn in world space after this camera renders, using LineMaterial's
 		// first pass.
-		GL.Begin(GL.LINES);
 		LineMaterial.SetPass(0);
+		GL.Begin(GL.LINES);
 		GL.Color(LineColor);
 		GL.Vertex3(PointA.transform.position.x, PointA.transform.position.y, PointA.transform.position.z);
 		GL.Vertex3(PointB.transform.position.x, PointB.transform.position.y, PointB.transform.position.z);

@@ -48,9 +48,14 @@ namespace UnityEngine
 	{
 		public const int LINES = 1;
 		static readonly List<Vector3> vertices = new List<Vector3>();
+		// A material pass set before Begin draws up to End; one set after Begin comes too late, and
+		// with no pass nothing is drawn.
+		internal static bool passSet;
+		static bool drawing;
 
 		public static void Begin(int mode)
 		{
+			drawing = passSet;
 			vertices.Clear();
 		}
 
@@ -64,6 +69,9 @@ namespace UnityEngine
 
 		public static void End()
 		{
+			passSet = false;
+			if (!drawing)
+				return;
 			for (int i = 1; i < vertices.Count; i += 2)
 				Engine.drawn.Add("line " + vertices[i - 1] + " " + vertices[i]);
 		}
@@ -83,6 +91,7 @@ namespace UnityEngine
 
 		public bool SetPass(int pass)
 		{
+			GL.passSet = true;
 			return true;
 		}
 	}
