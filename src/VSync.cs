@@ -13,9 +13,9 @@ public class VSync : MonoBehaviour {
 		buttonColorTo = new Color32( 246,255,0, 0);
 		buttonColorFrom = new Color32(150,150,150, 0);
 		colorSpeed = 20;
-		// Starts at "Disabled" and option 0 no matter what vSyncCount the project began with.
-		setOption = "Disabled";
-		curOption = 0;
+		// Starts from the vSyncCount the project began with.
+		curOption = QualitySettings.vSyncCount;
+		setOption = curOption == 0 ? "Disabled" : (curOption == 1 ? "Enabled" : "Enabled (Two-Pass)");
 		this.renderer.material.SetColor("_Color", buttonColorFrom );
 	}
 	public void Update (){
