@@ -39,7 +39,7 @@ public class DeathScript : MonoBehaviour
 	// Update is called once per frame
 	void Update () 
 	{
-		CameraScript player1Top = (CameraScript)CameraObject.GetComponent(typeof(CameraScript));
+		CameraScript cameraScript = (CameraScript)CameraObject.GetComponent(typeof(CameraScript));
 			
 			// Offset must match CameraScript: +2 height and CameraDistance 15. Unity's Vector3 ==
 			// tolerates only tiny differences, so this holds only once the camera has fully caught
@@ -48,7 +48,7 @@ public class DeathScript : MonoBehaviour
 			{
 				// Back to the normal follow speed. After a restart, the motor is re-enabled only
 				// now, so the player cannot move before the camera arrives.
-				player1Top.CameraSpeed = 4;
+				cameraScript.CameraSpeed = 4;
 				
 				if(restartClicked == true)
 				{
@@ -128,12 +128,12 @@ public class DeathScript : MonoBehaviour
 	
 	void RestartGame()
 	{
-		CameraScript player1Top = (CameraScript)CameraObject.GetComponent(typeof(CameraScript));
+		CameraScript cameraScript = (CameraScript)CameraObject.GetComponent(typeof(CameraScript));
 		
 		isPlayerDead = false;
 		// A fast camera catches up with the teleported player. Update then drops the speed to 4
 		// and re-enables the motor.
-		player1Top.CameraSpeed = 20;
+		cameraScript.CameraSpeed = 20;
 		// The spawn position comes from the object named "Spawnpoint" in the scene.
 		PlayerObject.transform.position = GameObject.Find("Spawnpoint").transform.position;
 		restartClicked = true;

@@ -38,7 +38,7 @@ public class FinishBlock : MonoBehaviour
 	// Update is called once per frame
 	void Update () 
 	{
-		CameraScript player1Top = (CameraScript)CameraObject.GetComponent(typeof(CameraScript));
+		CameraScript cameraScript = (CameraScript)CameraObject.GetComponent(typeof(CameraScript));
 			
 			// Same follow offset as CameraScript (+2 height, distance 15). It only matches once
 			// the camera has finished moving.
@@ -46,7 +46,7 @@ public class FinishBlock : MonoBehaviour
 			{
 				// Restores the normal camera speed. A pending restart re-enables the motor here,
 				// not in RestartGame.
-				player1Top.CameraSpeed = 4;
+				cameraScript.CameraSpeed = 4;
 				
 				if(restartClicked == true)
 				{
@@ -113,12 +113,12 @@ public class FinishBlock : MonoBehaviour
 	
 	void RestartGame()
 	{
-		CameraScript player1Top = (CameraScript)CameraObject.GetComponent(typeof(CameraScript));
+		CameraScript cameraScript = (CameraScript)CameraObject.GetComponent(typeof(CameraScript));
 		
 		triggered = false;
 		// Speed 20 lets the camera close the gap to the spawn point quickly. Update resets it to 4
 		// on arrival.
-		player1Top.CameraSpeed = 20;
+		cameraScript.CameraSpeed = 20;
 		// Looked up by name on every restart.
 		PlayerObject.transform.position = GameObject.Find("Spawnpoint").transform.position;
 		restartClicked = true;
