@@ -54,7 +54,7 @@ public class MainCamera : MonoBehaviour
 	{
 		// Requires an object named "opt_shadowSlider" every frame. If it is missing, Find returns
 		// null and the GetComponent call throws.
-		ShadowDistance_Slider shadowValue = (ShadowDistance_Slider)GameObject.Find("opt_shadowSlider").GetComponent(typeof(ShadowDistance_Slider));
+		ShadowDistance_Slider shadowSlider = (ShadowDistance_Slider)GameObject.Find("opt_shadowSlider").GetComponent(typeof(ShadowDistance_Slider));
 	
 		//=====================================//
 		Vector3 mousePos = Input.mousePosition;
@@ -68,9 +68,9 @@ public class MainCamera : MonoBehaviour
 
 		if(inOptions == true)
 		{
-			float distFromCamera = Input.GetAxis("Mouse ScrollWheel");
+			float scrollInput = Input.GetAxis("Mouse ScrollWheel");
 			// Scroll moves the camera along its local y: axis * smoothDeltaTime * 150.
-			transform.Translate(new Vector3(0, distFromCamera, 0) * Time.smoothDeltaTime * speed);
+			transform.Translate(new Vector3(0, scrollInput, 0) * Time.smoothDeltaTime * speed);
 		
 			// Clamps world y to [minDist, maxDist] = [-5, 0] after the move.
 			if(transform.position.y > maxDist)
