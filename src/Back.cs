@@ -47,13 +47,13 @@ public class Back : MonoBehaviour
 	{
 		// Requires an object named "opt_Options". Using its cameraMoveSpeed gives both transitions
 		// the same duration.
-		Options cameraAnim = (Options)GameObject.Find("opt_Options").GetComponent(typeof(Options));
+		Options options = (Options)GameObject.Find("opt_Options").GetComponent(typeof(Options));
 		// Main-menu pose the camera returns to.
-		iTween.MoveTo(CameraObject.gameObject, new Vector3(3.5f, 1.3f,  -0.2f), cameraAnim.cameraMoveSpeed);
-		iTween.RotateTo(CameraObject.gameObject, new Vector3(15.7f, 346f, 1.2f), cameraAnim.cameraMoveSpeed);
+		iTween.MoveTo(CameraObject.gameObject, new Vector3(3.5f, 1.3f,  -0.2f), options.cameraMoveSpeed);
+		iTween.RotateTo(CameraObject.gameObject, new Vector3(15.7f, 346f, 1.2f), options.cameraMoveSpeed);
 		
-		MainCamera mainMenu = (MainCamera)CameraObject.GetComponent(typeof(MainCamera));
+		MainCamera mainCamera = (MainCamera)CameraObject.GetComponent(typeof(MainCamera));
 		// Stops scroll handling, so the main-menu pose is not clamped to the options range.
-		mainMenu.inOptions = false;
+		mainCamera.inOptions = false;
 	}
 }

@@ -32,8 +32,8 @@ public class NewGame : MonoBehaviour
 	
 	void OnMouseDown()
 	{
-		MainCamera mainMenu = (MainCamera)CameraObject.GetComponent(typeof(MainCamera));
+		MainCamera mainCamera = (MainCamera)CameraObject.GetComponent(typeof(MainCamera));
 		// MainCamera fades to black and then loads Level1.
-		mainMenu.isLoading = true;
+		mainCamera.isLoading = true;
 	}
 }

@@ -37,8 +37,8 @@ public class Options : MonoBehaviour
 		iTween.RotateTo(CameraObject.gameObject, new Vector3(0, -90, 0), cameraMoveSpeed);
 		
 		
-		MainCamera mainMenu = (MainCamera)CameraObject.GetComponent(typeof(MainCamera));
+		MainCamera mainCamera = (MainCamera)CameraObject.GetComponent(typeof(MainCamera));
 		// Turns on scroll handling and its y clamp in MainCamera.Update.
-		mainMenu.inOptions = true;
+		mainCamera.inOptions = true;
 	}
 }
