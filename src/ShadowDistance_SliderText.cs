@@ -7,8 +7,7 @@ public class ShadowDistance_SliderText : MonoBehaviour {
   /// Copies only z from the target so the label rides along the slider's track.
   /// </summary>
   public void Update (){
-    float targetObjectz = targetObject.position.z;
-    this.transform.position = new Vector3(transform.position.x, transform.position.y, targetObjectz);
+    this.transform.position = new Vector3(transform.position.x, transform.position.y, targetObject.position.z);
 
   }
 }

@@ -13,8 +13,7 @@ public class Text : MonoBehaviour {
   }
   //text will follow selected Transform on y axis.
   public void Update (){
-    float targetObjecty = targetObject.position.y;
-    this.transform.position = new Vector3(transform.position.x, targetObjecty, transform.position.z);
+    this.transform.position = new Vector3(transform.position.x, targetObject.position.y, transform.position.z);
 
   }
 
