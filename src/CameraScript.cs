@@ -32,8 +32,8 @@ public class CameraScript : MonoBehaviour {
 		{
         	// x and y each move at most CameraSpeed * smoothDeltaTime per frame (5 * 0.016 ≈ 0.08
         	// units at 60 fps) toward a point 2 units above the target. z snaps to Target.z +
-        	// CameraDistance. DeathScript and FinishBlock test for the offset (0, 2, 15), so these
-        	// values must stay in step.
+        	// CameraDistance. DeathScript and FinishBlock test for the offset (0, 2, CameraDistance),
+        	// so the +2 must stay in step.
         	transform.position = new Vector3(Mathf.MoveTowards(transform.position.x, Target.position.x, CameraSpeed * Time.smoothDeltaTime), Mathf.MoveTowards(transform.position.y, Target.position.y + 2, CameraSpeed * Time.smoothDeltaTime), Target.position.z + CameraDistance);
 		}
     }

@@ -41,10 +41,10 @@ public class DeathScript : MonoBehaviour
 	{
 		CameraScript cameraScript = (CameraScript)CameraObject.GetComponent(typeof(CameraScript));
 			
-			// Offset must match CameraScript: +2 height and CameraDistance 15. Unity's Vector3 ==
+			// Offset must match CameraScript: +2 height and CameraDistance. Unity's Vector3 ==
 			// tolerates only tiny differences, so this holds only once the camera has fully caught
 			// up.
-			if(CameraObject.transform.position == PlayerObject.transform.position + new Vector3(0, 2, 15))
+			if(CameraObject.transform.position == PlayerObject.transform.position + new Vector3(0, 2, cameraScript.CameraDistance))
 			{
 				// Back to the normal follow speed. After a restart, the motor is re-enabled only
 				// now, so the player cannot move before the camera arrives.

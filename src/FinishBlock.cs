@@ -40,9 +40,9 @@ public class FinishBlock : MonoBehaviour
 	{
 		CameraScript cameraScript = (CameraScript)CameraObject.GetComponent(typeof(CameraScript));
 			
-			// Same follow offset as CameraScript (+2 height, distance 15). It only matches once
+			// Same follow offset as CameraScript (+2 height, CameraDistance). It only matches once
 			// the camera has finished moving.
-			if(CameraObject.transform.position == PlayerObject.transform.position + new Vector3(0, 2, 15))
+			if(CameraObject.transform.position == PlayerObject.transform.position + new Vector3(0, 2, cameraScript.CameraDistance))
 			{
 				// Restores the normal camera speed. A pending restart re-enables the motor here,
 				// not in RestartGame.
